@@ -42,14 +42,16 @@ public sealed class MainForm : Form
     void MainForm_Load (Object id,EventArgs e)
     {
         // Only positive saved values are applied. A value of 0 or less keeps the centred start
-        // position.
+        // position. Mono centres the window after Load, so an applied value also turns that off.
         if (CacheFileStore.HitCounts [ 3 ] > 0)
         {
+            StartPosition = FormStartPosition.Manual;
             Left = CacheFileStore.HitCounts [ 3 ];
         }
 
         if (CacheFileStore.HitCounts [ 2 ] > 0)
         {
+            StartPosition = FormStartPosition.Manual;
             Top = CacheFileStore.HitCounts [ 2 ];
         }
     }

@@ -50,6 +50,7 @@ public sealed partial class MemoryGameForm : Form
 
     private void 窗体Load(object sender, EventArgs e)
     {
+        tsmiReload.PerformClick();
     }
 
     private void 窗体Closing(object sender, FormClosingEventArgs e)
@@ -228,7 +229,7 @@ public sealed partial class MemoryGameForm : Form
                 try
                 {
                     File.Delete(path);
-                    tvFolder.Nodes.Remove(tvFolder.SelectedNode);
+                    tvFolder.SelectedNode.Remove();
                 }
                 catch (Exception ex)
                 {
@@ -241,7 +242,7 @@ public sealed partial class MemoryGameForm : Form
             try
             {
                 Directory.Delete(path, true);
-                tvFolder.Nodes.Remove(tvFolder.SelectedNode);
+                tvFolder.SelectedNode.Remove();
             }
             catch (Exception ex)
             {
@@ -401,6 +402,7 @@ public sealed partial class MemoryGameForm : Form
             tvFolder.Nodes.Add("将图谱目录拖放到这里");
             tvFolder.Nodes.Add("然后点击刷新");
         }
+        tsslFile.Text = CacheFileStore.Counter + "文件";
     }
 
     private TreeNode BuildFolderNode(string path)
