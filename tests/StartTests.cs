@@ -1,0 +1,62 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+public class StartTests
+{
+    [Fact]
+    public void StartShowsMainWindowAndTrayOpensEditor()
+    {
+        Ui.FirstStart();
+        Program.ShowMainWindow(null, null);
+        MainForm main = (MainForm)Session.MainWindow;
+        Assert.True(main.Visible);
+        Assert.Equal(new[] { "清空", "建议" }, Ui.Get<TreeView>(main, "fileTree").Nodes.Cast<TreeNode>().Select(node => node.Text));
+        Assert.Equal(30, Ui.Get<FlowLayoutPanel>(main, "boardPanel").Controls.Count);
+
+        // Closing only hides the window; showing it again brings back the same one.
+        main.Close();
+        Assert.False(main.Visible);
+        Program.ShowMainWindow(null, null);
+        Assert.Same(main, Session.MainWindow);
+        Assert.True(main.Visible);
+
+        Program.OpenEditor(null, null);
+        MemoryGameForm editor = Application.OpenForms.OfType<MemoryGameForm>().Single();
+        Assert.Equal(new[] { "将图谱目录拖放到这里", "然后点击刷新" }, Ui.Get<TreeView>(editor, "tvFolder").Nodes.Cast<TreeNode>().Select(node => node.Text));
+        editor.Dispose();
+        main.Dispose();
+        Session.MainWindow = null;
+    }
+
+    [Fact]
+    public void ExitStoresWindowPositionAndSavesIt()
+    {
+        Ui.FirstStart();
+        Program.ShowMainWindow(null, null);
+        Form main = Session.MainWindow;
+        main.Left = 123;
+        main.Top = 45;
+        Program.Exit(null, null);
+        // Exit leaves a quit message for this thread's next message loop; the ended program's
+        // loop would take it, so the test takes it here.
+        Application.DoEvents();
+        Session.IsExiting = false;
+        Assert.Null(Session.MainWindow);
+        Assert.True(main.IsDisposed);
+
+        CacheFileStore.HitCounts[2] = 0;
+        CacheFileStore.HitCounts[3] = 0;
+        Ui.Restart();
+        Assert.Equal(123, CacheFileStore.HitCounts[3]);
+        Assert.Equal(45, CacheFileStore.HitCounts[2]);
+
+        // The next start opens the window where it was left.
+        Program.ShowMainWindow(null, null);
+        Assert.Equal(123, Session.MainWindow.Left);
+        Assert.Equal(45, Session.MainWindow.Top);
+        Session.MainWindow.Dispose();
+        Session.MainWindow = null;
+    }
+}
