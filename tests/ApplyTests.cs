@@ -44,13 +44,7 @@ public class ApplyTests : IDisposable
 
     static MainForm MainWindowWithLayout()
     {
-        Ui.FirstStart();
-        CacheFileStore.SavedPages.Add(Ui.Folder("a.4chardp", Ui.Layout));
-        MainForm main = new MainForm();
-        main.Show();
-        TreeView tree = Ui.Get<TreeView>(main, "fileTree");
-        tree.SelectedNode = Ui.Find(tree.Nodes, "a.4chardp");
-        return main;
+        return Ui.Opened<MainForm>("fileTree", "a.4chardp", Ui.Layout);
     }
 
     static string Apply(MainForm main, string button)

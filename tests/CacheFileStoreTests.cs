@@ -54,22 +54,17 @@ public class CacheFileStoreTests
     [Fact]
     public void EditorDeletesConfirmedFileFromDiskAndTree()
     {
-        Ui.FirstStart();
-        string folder = Ui.Folder("a.四", Ui.Layout);
-        CacheFileStore.SavedPages.Add(folder);
-        using (MemoryGameForm editor = new MemoryGameForm())
+        using (MemoryGameForm editor = Ui.Opened<MemoryGameForm>("tvFolder", "a.四", Ui.Layout))
         {
-            editor.Show();
-            TreeView tree = Ui.Get<TreeView>(editor, "tvFolder");
-            tree.SelectedNode = Ui.Find(tree.Nodes, "a.四");
+            string file = Path.Combine(CacheFileStore.SavedPages[0], "a.四");
             Ui.Answer(DialogResult.Cancel);
             Ui.Get<ToolStripMenuItem>(editor, "tsmiDelBoard").PerformClick();
-            Assert.True(File.Exists(Path.Combine(folder, "a.四")));
+            Assert.True(File.Exists(file));
 
             Ui.Answer(DialogResult.OK);
             Ui.Get<ToolStripMenuItem>(editor, "tsmiDelBoard").PerformClick();
-            Assert.False(File.Exists(Path.Combine(folder, "a.四")));
-            Assert.Null(Ui.Find(tree.Nodes, "a.四"));
+            Assert.False(File.Exists(file));
+            Assert.Null(Ui.Find(Ui.Get<TreeView>(editor, "tvFolder").Nodes, "a.四"));
         }
     }
 

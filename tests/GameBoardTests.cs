@@ -22,14 +22,9 @@ public class GameBoardTests
     [Fact]
     public void MainWindowShowsClickedFileAndRejectsMalformedOne()
     {
-        Ui.FirstStart();
-        string folder = Ui.Folder("good.4chardp", Ui.Layout, "bad.4chardp", "1 2 3");
-        CacheFileStore.SavedPages.Add(folder);
-        using (MainForm main = new MainForm())
+        using (MainForm main = Ui.Opened<MainForm>("fileTree", "good.4chardp", Ui.Layout, "bad.4chardp", "1 2 3"))
         {
-            main.Show();
             TreeView tree = Ui.Get<TreeView>(main, "fileTree");
-            tree.SelectedNode = Ui.Find(tree.Nodes, "good.4chardp");
             PictureBox[] cells = Ui.Get<PictureBox[]>(main, "pieceBoxes");
             Assert.Equal(25, cells.Count(cell => cell.Image != null));
             Assert.Null(cells[6].Image);
@@ -41,7 +36,7 @@ public class GameBoardTests
             Assert.False(Ui.Get<Button>(main, "applyFirstButton").Enabled || Ui.Get<Button>(main, "applySecondButton").Enabled);
 
             // The random button walks down to a leaf; the only other leaf is the good file.
-            File.Delete(Path.Combine(folder, "bad.4chardp"));
+            File.Delete(Path.Combine(CacheFileStore.SavedPages[0], "bad.4chardp"));
             Ui.Call(main, "RefreshMenuItem_Click", null, EventArgs.Empty);
             Ui.Call(main, "RandomButton_Click", null, EventArgs.Empty);
             Assert.Equal("good.4chardp", Ui.Get<ToolStripStatusLabel>(main, "statusLabel").Text);
@@ -51,15 +46,9 @@ public class GameBoardTests
     [Fact]
     public void EditorSwapsClickedPiecesAndSavesFile()
     {
-        Ui.FirstStart();
-        CacheFileStore.HitCounts["Sound"] = 1;
-        string folder = Ui.Folder("a.四", Ui.Layout);
-        CacheFileStore.SavedPages.Add(folder);
-        using (MemoryGameForm editor = new MemoryGameForm())
+        using (MemoryGameForm editor = Ui.Opened<MemoryGameForm>("tvFolder", "a.四", Ui.Layout))
         {
-            editor.Show();
-            TreeView tree = Ui.Get<TreeView>(editor, "tvFolder");
-            tree.SelectedNode = Ui.Find(tree.Nodes, "a.四");
+            CacheFileStore.HitCounts["Sound"] = 1;
             PictureBox[] cells = Ui.Get<PictureBox[]>(editor, "cells");
             Image commander = cells[0].Image;
             Ui.Call(editor, "Cell_Click", cells[0], EventArgs.Empty);
@@ -69,21 +58,15 @@ public class GameBoardTests
             Assert.NotSame(commander, cells[0].Image);
             Assert.NotNull(cells[1].Image);
             Ui.Get<ToolStripMenuItem>(editor, "tsmnSave").PerformClick();
-            Assert.StartsWith("2 1 3 3 4", File.ReadAllText(Path.Combine(folder, "a.四")));
+            Assert.StartsWith("2 1 3 3 4", File.ReadAllText(Path.Combine(CacheFileStore.SavedPages[0], "a.四")));
         }
     }
 
     [Fact]
     public void EditorButtonsAskToSaveAndRedraw()
     {
-        Ui.FirstStart();
-        string folder = Ui.Folder("a.四", Ui.Layout, "b.四", Ui.Layout);
-        CacheFileStore.SavedPages.Add(folder);
-        using (MemoryGameForm editor = new MemoryGameForm())
+        using (MemoryGameForm editor = Ui.Opened<MemoryGameForm>("tvFolder", "a.四", Ui.Layout))
         {
-            editor.Show();
-            TreeView tree = Ui.Get<TreeView>(editor, "tvFolder");
-            tree.SelectedNode = Ui.Find(tree.Nodes, "a.四");
             GameBoard board = Ui.Get<GameBoard>(editor, "board");
             PictureBox[] cells = Ui.Get<PictureBox[]>(editor, "cells");
 
@@ -96,7 +79,7 @@ public class GameBoardTests
             Ui.Get<ToolStripMenuItem>(editor, "tsmiFlag").PerformClick();
             Ui.Answer(DialogResult.Yes);
             Ui.Get<ToolStripMenuItem>(editor, "tsmiExchange").PerformClick();
-            Assert.EndsWith("10 11 11 12 10", File.ReadAllText(Path.Combine(folder, "a.四")).Trim());
+            Assert.EndsWith("10 11 11 12 10", File.ReadAllText(Path.Combine(CacheFileStore.SavedPages[0], "a.四")).Trim());
             Assert.Equal(Piece.Flag, board.Pieces[26]);
             Assert.StartsWith("交换", Ui.Get<ToolStripStatusLabel>(editor, "tsslText").Text);
 

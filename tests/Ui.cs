@@ -42,6 +42,21 @@ static class Ui
     }
 
     /// <summary>
+    /// A first start with one saved folder holding the given files: the window is shown and the
+    /// first file clicked in its tree.
+    /// </summary>
+    public static T Opened<T>(string treeField, params string[] namesAndTexts) where T : Form, new()
+    {
+        FirstStart();
+        CacheFileStore.SavedPages.Add(Folder(namesAndTexts));
+        T form = new T();
+        form.Show();
+        TreeView tree = Get<TreeView>(form, treeField);
+        tree.SelectedNode = Find(tree.Nodes, namesAndTexts[0]);
+        return form;
+    }
+
+    /// <summary>
     /// Makes the next Load read the files again, as a new run of the program would.
     /// </summary>
     public static void Restart()
