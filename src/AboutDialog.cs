@@ -10,7 +10,7 @@ public sealed class AboutDialog : Form
     {
         Label label = new Label
         {
-            Text = "四国军棋双控工具\n版本 " + Application.ProductVersion,
+            Text = "四国军棋双控工具\n版本 " + typeof(AboutDialog).Assembly.GetName().Version,
             TextAlign = ContentAlignment.MiddleCenter,
             Location = new Point(12, 12),
             Size = new Size(236, 60)
