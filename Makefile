@@ -1,7 +1,8 @@
 # Builds the program and the stand-ins in stubs/, runs the tests, starts the program.
-# The stand-ins need: the click sound's null ALSA device, libkernel32.so on the library path and
-# the junqi-client stand-in on PATH.
+# The stand-ins need: the click sound's null ALSA device, the fonts the forms were laid out with,
+# libkernel32.so on the library path and the junqi-client stand-in on PATH.
 export ALSA_CONFIG_PATH := $(CURDIR)/stubs/asound.conf
+export FONTCONFIG_FILE := $(CURDIR)/stubs/fonts.conf
 export LD_LIBRARY_PATH := $(CURDIR)/stubs
 export PATH := $(CURDIR)/stubs:$(PATH)
 export DOTNET_CLI_TELEMETRY_OPTOUT := 1

@@ -30,6 +30,25 @@ public class StartTests
     }
 
     [Fact]
+    public void BothWindowsShowTheWholeBoardAndAllMenus()
+    {
+        // Holds with the fonts the forms were laid out with (stubs/fonts.conf here): with others
+        // the forms scale so that the back row sits behind the buttons.
+        using (MainForm main = Ui.Opened<MainForm>("fileTree", "a.4chardp", Ui.Layout))
+        {
+            FlowLayoutPanel boardPanel = Ui.Get<FlowLayoutPanel>(main, "boardPanel");
+            Assert.All(Ui.Get<PictureBox[]>(main, "pieceBoxes").Skip(25), cell => Assert.True(boardPanel.ClientRectangle.Contains(cell.Bounds)));
+            MenuStrip menuStrip = Ui.Get<MenuStrip>(main, "menuStrip");
+            Assert.All(menuStrip.Items.Cast<ToolStripItem>(), item => Assert.True(item.Placement == ToolStripItemPlacement.Main && menuStrip.DisplayRectangle.Contains(item.Bounds), item.Text));
+        }
+        using (MemoryGameForm editor = Ui.Opened<MemoryGameForm>("tvFolder", "a.四", Ui.Layout))
+        {
+            FlowLayoutPanel tlpChess = Ui.Get<FlowLayoutPanel>(editor, "tlpChess");
+            Assert.All(Ui.Get<PictureBox[]>(editor, "cells").Skip(25), cell => Assert.True(tlpChess.ClientRectangle.Contains(cell.Bounds)));
+        }
+    }
+
+    [Fact]
     public void ExitStoresWindowPositionAndSavesIt()
     {
         Ui.FirstStart();
