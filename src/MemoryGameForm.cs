@@ -312,6 +312,15 @@ public sealed partial class MemoryGameForm : Form
         {
             Bitmap bitmap = new Bitmap(tlpChess.Width, tlpChess.Height);
             tlpChess.DrawToBitmap(bitmap, new Rectangle(new Point(0, 0), bitmap.Size));
+            // Mono's DrawToBitmap paints the panel without its child controls, so the pieces are
+            // drawn here.
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                foreach (PictureBox cell in cells.Where(cell => cell.Image != null))
+                {
+                    graphics.DrawImage(cell.Image, cell.Bounds);
+                }
+            }
             bitmap.Save(saveFileDialog.FileName, ImageFormat.Png);
             bitmap.Dispose();
         }

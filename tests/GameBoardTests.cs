@@ -90,6 +90,24 @@ public class GameBoardTests
     }
 
     [Fact]
+    public void EditorCaptureHoldsThePieces()
+    {
+        using (MemoryGameForm editor = Ui.Opened<MemoryGameForm>("tvFolder", "a.四", Ui.Layout))
+        {
+            PictureBox[] cells = Ui.Get<PictureBox[]>(editor, "cells");
+            string file = Path.Combine(CacheFileStore.SavedPages[0], "cap.png");
+            Ui.Get<SaveFileDialog>(editor, "saveFileDialog").FileName = file;
+            Ui.Answer(DialogResult.OK);
+            Ui.Get<ToolStripMenuItem>(editor, "tsmnCapture").PerformClick();
+            using (Bitmap capture = new Bitmap(file))
+            {
+                Assert.Equal(((Bitmap)cells[0].Image).GetPixel(0, 0), capture.GetPixel(cells[0].Left, cells[0].Top));
+                Assert.Equal(capture.GetPixel(1, 1), capture.GetPixel(cells[6].Left, cells[6].Top));
+            }
+        }
+    }
+
+    [Fact]
     public void TrySwapKeepsTheRules()
     {
         GameBoard board = Loaded();

@@ -79,7 +79,8 @@ static class Ui
     }
 
     /// <summary>
-    /// Answers the next message box with the given button once it is shown.
+    /// Answers the next message box or file dialog with the given button once it is shown. Mono's
+    /// file dialogs take OK only from their accept button.
     /// </summary>
     public static void Answer(DialogResult result)
     {
@@ -91,6 +92,11 @@ static class Ui
                 if (form.Modal)
                 {
                     timer.Stop();
+                    if (result == DialogResult.OK && form.AcceptButton != null)
+                    {
+                        form.AcceptButton.PerformClick();
+                        return;
+                    }
                     form.DialogResult = result;
                     return;
                 }
