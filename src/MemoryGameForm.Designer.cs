@@ -487,7 +487,7 @@ public sealed partial class MemoryGameForm : System.Windows.Forms.Form
         // 
         // tsmiBlue
         // 
-        this.tsmiBlue.BackColor = System.Drawing.Color.Orange;
+        this.tsmiBlue.BackColor = System.Drawing.Color.SteelBlue;
         this.tsmiBlue.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
         this.tsmiBlue.ForeColor = System.Drawing.Color.White;
         this.tsmiBlue.Name = "tsmiBlue";
@@ -498,7 +498,7 @@ public sealed partial class MemoryGameForm : System.Windows.Forms.Form
         // 
         // tsmiGreen
         // 
-        this.tsmiGreen.BackColor = System.Drawing.Color.SteelBlue;
+        this.tsmiGreen.BackColor = System.Drawing.Color.MediumSeaGreen;
         this.tsmiGreen.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
         this.tsmiGreen.ForeColor = System.Drawing.Color.White;
         this.tsmiGreen.Name = "tsmiGreen";
@@ -509,7 +509,7 @@ public sealed partial class MemoryGameForm : System.Windows.Forms.Form
         // 
         // tsmiOrange
         // 
-        this.tsmiOrange.BackColor = System.Drawing.Color.MediumSeaGreen;
+        this.tsmiOrange.BackColor = System.Drawing.Color.Orange;
         this.tsmiOrange.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
         this.tsmiOrange.ForeColor = System.Drawing.Color.White;
         this.tsmiOrange.Name = "tsmiOrange";
