@@ -208,8 +208,10 @@ public sealed class MainForm : Form
     
     void OptionsMenuItem_Click (object id,EventArgs e)
     {
-        OptionsForm form = new OptionsForm ();
-        form.ShowDialog ();
+        using (OptionsForm form = new OptionsForm ())
+        {
+            form.ShowDialog ();
+        }
     }
 
     void FileTree_AfterSelect (object id,TreeViewEventArgs e)
@@ -250,6 +252,10 @@ public sealed class MainForm : Form
                 // replaced by the fresh build.
                 refreshMenuItem.PerformClick ();
             }
+        }
+        catch (UnauthorizedAccessException ex)
+        {
+            MessageBox.Show (ex.Message);
         }
         catch (Exception)
         {
@@ -319,8 +325,10 @@ public sealed class MainForm : Form
 
     void AboutMenuItem_Click (object id,EventArgs e)
     {
-        AboutDialog form = new AboutDialog ();
-        form.ShowDialog ();
+        using (AboutDialog form = new AboutDialog ())
+        {
+            form.ShowDialog ();
+        }
     }
 
     private void ApplyFirstButton_Click(object sender, EventArgs e)
@@ -408,8 +416,6 @@ public sealed class MainForm : Form
 
         try
         {
-            Random rn = new Random ();
-
             fileTree.SelectedNode = PickRandomLeaf (fileTree.Nodes [ rn.Next (0 , fileTree.Nodes.Count) ]);
         }
         catch (Exception)
@@ -418,6 +424,9 @@ public sealed class MainForm : Form
         }
     }
 
+    // One generator for the whole walk: generators made in the same moment share a seed.
+    Random rn = new Random ();
+
     /// <summary>
     /// Walks down one random child per level until it reaches a node with no children. The
     /// recursion depth equals the folder depth.
@@ -425,7 +434,6 @@ public sealed class MainForm : Form
     TreeNode PickRandomLeaf (TreeNode td)
     {
         TreeNode td2 = null;
-        Random rn = new Random ();
 
         if (td.Nodes.Count > 0)
         {
