@@ -204,6 +204,10 @@ public sealed partial class MemoryGameForm : Form
                 tsmiReload.PerformClick();
             }
         }
+        catch (UnauthorizedAccessException ex)
+        {
+            MessageBox.Show(ex.Message);
+        }
         catch (Exception)
         {
         }
@@ -321,7 +325,14 @@ public sealed partial class MemoryGameForm : Form
                     graphics.DrawImage(cell.Image, cell.Bounds);
                 }
             }
-            bitmap.Save(saveFileDialog.FileName, ImageFormat.Png);
+            try
+            {
+                bitmap.Save(saveFileDialog.FileName, ImageFormat.Png);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             bitmap.Dispose();
         }
     }
@@ -362,8 +373,10 @@ public sealed partial class MemoryGameForm : Form
 
     private void tsmiAbout_Click(object sender, EventArgs e)
     {
-        AboutDialog dialog = new AboutDialog();
-        dialog.ShowDialog();
+        using (AboutDialog dialog = new AboutDialog())
+        {
+            dialog.ShowDialog();
+        }
     }
 
     private void Edit_Click(object sender, EventArgs e)
@@ -459,7 +472,9 @@ public sealed partial class MemoryGameForm : Form
 
     private void tsmiOptions_Click(object sender, EventArgs e)
     {
-        OptionsForm dialog = new OptionsForm();
-        dialog.ShowDialog();
+        using (OptionsForm dialog = new OptionsForm())
+        {
+            dialog.ShowDialog();
+        }
     }
 }
