@@ -11,15 +11,15 @@ public static class CacheFileStore
 {
     public static readonly string RootFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "四国军棋双控工具");
     public static readonly string DataFolder = Path.Combine(RootFolder, "Data");
-    static readonly string PagesFile = Path.Combine(DataFolder, "pages.txt");
+    static readonly string FoldersFile = Path.Combine(DataFolder, "pages.txt");
     static readonly string SettingsFile = Path.Combine(DataFolder, "settings.txt");
 
-    public static List<string> SavedPages = new List<string>();
+    public static List<string> SavedFolders = new List<string>();
     /// <summary>
     /// The number of layout files the last tree build listed.
     /// </summary>
-    public static int Counter;
-    public static readonly SettingTable HitCounts = new SettingTable();
+    public static int FileCount;
+    public static readonly SettingTable Settings = new SettingTable();
 
     static bool loaded;
 
@@ -34,14 +34,14 @@ public static class CacheFileStore
             return;
         }
         loaded = true;
-        SavedPages = File.Exists(PagesFile) ? File.ReadAllLines(PagesFile).ToList() : new List<string>();
-        HitCounts.SetAll(File.Exists(SettingsFile) ? File.ReadAllLines(SettingsFile).Select(int.Parse) : Enumerable.Empty<int>());
+        SavedFolders = File.Exists(FoldersFile) ? File.ReadAllLines(FoldersFile).ToList() : new List<string>();
+        Settings.SetAll(File.Exists(SettingsFile) ? File.ReadAllLines(SettingsFile).Select(int.Parse) : Enumerable.Empty<int>());
     }
 
     public static void Save()
     {
-        File.WriteAllLines(PagesFile, SavedPages);
-        File.WriteAllLines(SettingsFile, HitCounts.GetAll().Select(value => value.ToString()));
+        File.WriteAllLines(FoldersFile, SavedFolders);
+        File.WriteAllLines(SettingsFile, Settings.GetAll().Select(value => value.ToString()));
     }
 }
 

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Main window: a folder tree of saved layout files, a 30-cell preview board and two buttons that
 /// send the shown layout to the first or second game client. Settings live in
-/// CacheFileStore.HitCounts: [1] piece colour, [2] Top, [3] Left, [4] always-on-top flag (1 or 0).
+/// CacheFileStore.Settings: [1] piece colour, [2] Top, [3] Left, [4] always-on-top flag (1 or 0).
 /// </summary>
 public sealed class MainForm : Form
 {
@@ -27,12 +27,12 @@ public sealed class MainForm : Form
         Directory.CreateDirectory(CacheFileStore.DataFolder);
         CacheFileStore.Load ();
               
-        // Runs only after Load, because the tree is built from CacheFileStore.SavedPages.
+        // Runs only after Load, because the tree is built from CacheFileStore.SavedFolders.
         // PerformClick calls the handler straight away.
         refreshMenuItem.PerformClick ();
         
         // Only the exact value 1 turns always-on-top on. Anything else leaves it off.
-        if (CacheFileStore.HitCounts [ 4 ] == 1)
+        if (CacheFileStore.Settings [ 4 ] == 1)
         {
             topMostMenuItem.Checked = true;
             TopMost = true;
@@ -43,16 +43,16 @@ public sealed class MainForm : Form
     {
         // Only positive saved values are applied. A value of 0 or less keeps the centred start
         // position. Mono centres the window after Load, so an applied value also turns that off.
-        if (CacheFileStore.HitCounts [ 3 ] > 0)
+        if (CacheFileStore.Settings [ 3 ] > 0)
         {
             StartPosition = FormStartPosition.Manual;
-            Left = CacheFileStore.HitCounts [ 3 ];
+            Left = CacheFileStore.Settings [ 3 ];
         }
 
-        if (CacheFileStore.HitCounts [ 2 ] > 0)
+        if (CacheFileStore.Settings [ 2 ] > 0)
         {
             StartPosition = FormStartPosition.Manual;
-            Top = CacheFileStore.HitCounts [ 2 ];
+            Top = CacheFileStore.Settings [ 2 ];
         }
     }
 
@@ -62,7 +62,7 @@ public sealed class MainForm : Form
 
         // The colour menu items store their index in Tag as a string, so it is parsed here. The
         // result is the colour argument passed to GetPieceImage.
-        CacheFileStore.HitCounts [ 1 ] = Convert.ToInt32 (tm.Tag);
+        CacheFileStore.Settings [ 1 ] = Convert.ToInt32 (tm.Tag);
 
         // boardPanel is only enabled once a file has loaded, so there is nothing to redraw before
         // that.
@@ -78,8 +78,8 @@ public sealed class MainForm : Form
         // position is saved only on a real exit.
         if (Session.IsExiting == true)
         {
-            CacheFileStore.HitCounts [ 3 ] = Left;
-            CacheFileStore.HitCounts [ 2 ] = Top;
+            CacheFileStore.Settings [ 3 ] = Left;
+            CacheFileStore.Settings [ 2 ] = Top;
 
             Session.MainWindow = null;
             Dispose ();
@@ -121,20 +121,20 @@ public sealed class MainForm : Form
     }
 
     /// <summary>
-    /// Rebuilds the whole tree from SavedPages and recounts the layout files into Counter. The
+    /// Rebuilds the whole tree from SavedFolders and recounts the layout files into FileCount. The
     /// count is reset first so it is not added to the previous total.
     /// </summary>
     void RefreshMenuItem_Click (object id,EventArgs e)
     {
         fileTree.Nodes.Clear ();
-        CacheFileStore.Counter = 0;
+        CacheFileStore.FileCount = 0;
 
-        if (CacheFileStore.SavedPages.Count > 0)
+        if (CacheFileStore.SavedFolders.Count > 0)
         {
-            foreach (string str in CacheFileStore.SavedPages)
+            foreach (string str in CacheFileStore.SavedFolders)
             {
                 TreeNode node = BuildDirectoryNode (str);
-                // A saved folder that no longer exists is skipped. It stays in SavedPages.
+                // A saved folder that no longer exists is skipped. It stays in SavedFolders.
                 if (node != null)
                 {
                     fileTree.Nodes.Add (node);
@@ -185,7 +185,7 @@ public sealed class MainForm : Form
             }
         }
 
-        // Only *.4chardp files are listed. Each one adds 1 to Counter. Folders are not counted.
+        // Only *.4chardp files are listed. Each one adds 1 to FileCount. Folders are not counted.
         foreach (string str3 in Directory.GetFiles (str , "*.4chardp"))
         {
             ext   = new FileInfo (str3);
@@ -200,7 +200,7 @@ public sealed class MainForm : Form
             };
 
             tdd.Nodes.Add (td);
-            CacheFileStore.Counter += 1;
+            CacheFileStore.FileCount += 1;
         }
 
         return tdd;
@@ -241,14 +241,14 @@ public sealed class MainForm : Form
                 foreach (string str in arr)
                 {
                     // Only folders not already saved are accepted. Dropped files are ignored.
-                    if (Directory.Exists (str) && !CacheFileStore.SavedPages.Contains (str))
+                    if (Directory.Exists (str) && !CacheFileStore.SavedFolders.Contains (str))
                     {
                         fileTree.Nodes.Add (BuildDirectoryNode (str));
-                        CacheFileStore.SavedPages.Add (str);
+                        CacheFileStore.SavedFolders.Add (str);
                     }
                 }
 
-                // The refresh rebuilds the tree from SavedPages, so the node added above is
+                // The refresh rebuilds the tree from SavedFolders, so the node added above is
                 // replaced by the fresh build.
                 refreshMenuItem.PerformClick ();
             }
@@ -298,7 +298,7 @@ public sealed class MainForm : Form
     {
         for (int i = 0; i < pieceBoxes.Length; i++)
         {
-            pieceBoxes [ i ].InitialImage = board.GetPieceImage ( CacheFileStore.HitCounts [ 1 ] , (int) board.Pieces [ i ] );
+            pieceBoxes [ i ].InitialImage = board.GetPieceImage ( CacheFileStore.Settings [ 1 ] , (int) board.Pieces [ i ] );
             pieceBoxes [ i ].Image = pieceBoxes [ i ].InitialImage;    // 需要逐个赋值
         }
     }
@@ -315,11 +315,11 @@ public sealed class MainForm : Form
         if (topMostMenuItem.Checked)
         {
             // Stored as 1 or 0, matching the check in the constructor.
-            CacheFileStore.HitCounts [ 4 ] = 1;
+            CacheFileStore.Settings [ 4 ] = 1;
         }
         else
         {
-            CacheFileStore.HitCounts [ 4 ] = 0;
+            CacheFileStore.Settings [ 4 ] = 0;
         }
     }
 

@@ -39,9 +39,9 @@ public sealed partial class MemoryGameForm : Form
         catch
         {
         }
-        // HitCounts entries are used as flags where 1 means on. Errors from creating folders or
+        // Settings entries are used as flags where 1 means on. Errors from creating folders or
         // loading settings are swallowed above, so this check still runs after a failed load.
-        if (CacheFileStore.HitCounts["TopMost"] == 1)
+        if (CacheFileStore.Settings["TopMost"] == 1)
         {
             tsmiToTop.Checked = true;
             TopMost = true;
@@ -85,7 +85,7 @@ public sealed partial class MemoryGameForm : Form
 
     private void Cell_Click(object sender, EventArgs e)
     {
-        if (CacheFileStore.HitCounts["Sound"] == 1)
+        if (CacheFileStore.Settings["Sound"] == 1)
         {
             clickSound.PlaySync();
         }
@@ -114,9 +114,9 @@ public sealed partial class MemoryGameForm : Form
             tmrChess.Enabled = false;
             // InitialImage always holds the cell's piece image. The blink timer restores Image
             // from it.
-            selectedCell.InitialImage = board.GetPieceImage(CacheFileStore.HitCounts["Theme"], (int)board.Pieces[pair[0]]);
+            selectedCell.InitialImage = board.GetPieceImage(CacheFileStore.Settings["Theme"], (int)board.Pieces[pair[0]]);
             selectedCell.Image = selectedCell.InitialImage;
-            cell.InitialImage = board.GetPieceImage(CacheFileStore.HitCounts["Theme"], (int)board.Pieces[pair[1]]);
+            cell.InitialImage = board.GetPieceImage(CacheFileStore.Settings["Theme"], (int)board.Pieces[pair[1]]);
             cell.Image = cell.InitialImage;
         }
     }
@@ -193,14 +193,14 @@ public sealed partial class MemoryGameForm : Form
                 foreach (string path in paths)
                 {
                     // Skips plain files and folders that are already listed.
-                    if (Directory.Exists(path) && !CacheFileStore.SavedPages.Contains(path))
+                    if (Directory.Exists(path) && !CacheFileStore.SavedFolders.Contains(path))
                     {
                         tvFolder.Nodes.Add(BuildFolderNode(path));
-                        CacheFileStore.SavedPages.Add(path);
+                        CacheFileStore.SavedFolders.Add(path);
                     }
                 }
-                // The reload rebuilds the whole tree from SavedPages, so the nodes added above are
-                // replaced.
+                // The reload rebuilds the whole tree from SavedFolders, so the nodes added above
+                // are replaced.
                 tsmiReload.PerformClick();
             }
         }
@@ -341,7 +341,7 @@ public sealed partial class MemoryGameForm : Form
     {
         for (int i = 0; i < cells.Length; i++)
         {
-            cells[i].InitialImage = board.GetPieceImage(CacheFileStore.HitCounts["Theme"], (int)board.Pieces[i]);
+            cells[i].InitialImage = board.GetPieceImage(CacheFileStore.Settings["Theme"], (int)board.Pieces[i]);
             cells[i].Image = cells[i].InitialImage;
         }
     }
@@ -385,17 +385,17 @@ public sealed partial class MemoryGameForm : Form
         TopMost = tsmiToTop.Checked;
         if (tsmiToTop.Checked)
         {
-            CacheFileStore.HitCounts["TopMost"] = 1;
+            CacheFileStore.Settings["TopMost"] = 1;
             return;
         }
-        CacheFileStore.HitCounts["TopMost"] = 0;
+        CacheFileStore.Settings["TopMost"] = 0;
     }
 
     private void SetTheme(object sender, EventArgs e)
     {
         ToolStripMenuItem item = (ToolStripMenuItem)sender;
         // The Tag holds the theme number as text. The board is redrawn only if one is loaded.
-        CacheFileStore.HitCounts["Theme"] = Convert.ToInt32(item.Tag);
+        CacheFileStore.Settings["Theme"] = Convert.ToInt32(item.Tag);
         if (tlpChess.Enabled)
         {
             ShowBoard();
@@ -406,10 +406,10 @@ public sealed partial class MemoryGameForm : Form
     {
         tvFolder.Nodes.Clear();
         // Reset here because BuildFolderNode adds one for each listed file, subfolders included.
-        CacheFileStore.Counter = 0;
-        if (CacheFileStore.SavedPages.Count > 0)
+        CacheFileStore.FileCount = 0;
+        if (CacheFileStore.SavedFolders.Count > 0)
         {
-            foreach (string folder in CacheFileStore.SavedPages)
+            foreach (string folder in CacheFileStore.SavedFolders)
             {
                 TreeNode node = BuildFolderNode(folder);
                 if (node != null)
@@ -424,7 +424,7 @@ public sealed partial class MemoryGameForm : Form
             tvFolder.Nodes.Add("将图谱目录拖放到这里");
             tvFolder.Nodes.Add("然后点击刷新");
         }
-        tsslFile.Text = CacheFileStore.Counter + "文件";
+        tsslFile.Text = CacheFileStore.FileCount + "文件";
     }
 
     private TreeNode BuildFolderNode(string path)
@@ -465,7 +465,7 @@ public sealed partial class MemoryGameForm : Form
                 SelectedImageIndex = 5
             };
             folderNode.Nodes.Add(fileNode);
-            CacheFileStore.Counter++;
+            CacheFileStore.FileCount++;
         }
         return folderNode;
     }

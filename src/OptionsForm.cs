@@ -27,7 +27,7 @@ public sealed class OptionsForm : Form
         soundBox = new CheckBox
         {
             Text = "点击音效",
-            Checked = CacheFileStore.HitCounts["Sound"] == 1,
+            Checked = CacheFileStore.Settings["Sound"] == 1,
             Location = new Point(20, 44),
             AutoSize = true
         };
@@ -66,7 +66,7 @@ public sealed class OptionsForm : Form
     void OkButton_Click(object sender, EventArgs e)
     {
         SessionConfig.Instance.StartCount = dualControlBox.Checked ? 1 : 0;
-        CacheFileStore.HitCounts["Sound"] = soundBox.Checked ? 1 : 0;
+        CacheFileStore.Settings["Sound"] = soundBox.Checked ? 1 : 0;
         if (dualControlBox.Checked)
         {
             int[] clients = Process.GetProcessesByName(ClientProcessName).OrderBy(process => process.StartTime).Select(process => process.Id).ToArray();

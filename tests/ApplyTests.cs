@@ -108,7 +108,7 @@ public class ApplyTests : IDisposable
         ChooseOptions(true, true);
         Assert.Equal(first.Id, Session.FirstProcessId);
         Assert.Equal(second.Id, Session.SecondProcessId);
-        Assert.Equal(1, CacheFileStore.HitCounts["Sound"]);
+        Assert.Equal(1, CacheFileStore.Settings["Sound"]);
         using (OptionsForm options = new OptionsForm())
         {
             Assert.True(Ui.Get<CheckBox>(options, "dualControlBox").Checked && Ui.Get<CheckBox>(options, "soundBox").Checked);
@@ -116,6 +116,6 @@ public class ApplyTests : IDisposable
 
         ChooseOptions(false, false);
         Assert.Equal(0, SessionConfig.Instance.StartCount);
-        Assert.Equal(0, CacheFileStore.HitCounts["Sound"]);
+        Assert.Equal(0, CacheFileStore.Settings["Sound"]);
     }
 }

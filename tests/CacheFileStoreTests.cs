@@ -28,7 +28,7 @@ public class CacheFileStoreTests
 
             // A listed folder again, or a file, changes nothing.
             Drop(editor, folder, Path.Combine(folder, "a.四"));
-            Assert.Equal(new[] { folder }, CacheFileStore.SavedPages);
+            Assert.Equal(new[] { folder }, CacheFileStore.SavedFolders);
             Assert.Single(tree.Nodes);
 
             File.Delete(Path.Combine(folder, "b.四"));
@@ -56,7 +56,7 @@ public class CacheFileStoreTests
     {
         using (MemoryGameForm editor = Ui.Opened<MemoryGameForm>("tvFolder", "a.四", Ui.Layout))
         {
-            string file = Path.Combine(CacheFileStore.SavedPages[0], "a.四");
+            string file = Path.Combine(CacheFileStore.SavedFolders[0], "a.四");
             Ui.Answer(DialogResult.Cancel);
             Ui.Get<ToolStripMenuItem>(editor, "tsmiDelBoard").PerformClick();
             Assert.True(File.Exists(file));
@@ -72,8 +72,8 @@ public class CacheFileStoreTests
     public void SettingsChosenInOneWindowHoldInTheOtherAndAfterRestart()
     {
         Ui.FirstStart();
-        Assert.Empty(CacheFileStore.SavedPages);
-        Assert.Equal(new[] { 0, 0, 0, 0, 0 }, Enumerable.Range(1, 5).Select(i => CacheFileStore.HitCounts[i]));
+        Assert.Empty(CacheFileStore.SavedFolders);
+        Assert.Equal(new[] { 0, 0, 0, 0, 0 }, Enumerable.Range(1, 5).Select(i => CacheFileStore.Settings[i]));
 
         using (MainForm main = new MainForm())
         {
@@ -85,24 +85,24 @@ public class CacheFileStoreTests
             Assert.True(editor.TopMost);
             Ui.Get<ToolStripMenuItem>(editor, "tsmiOrange").PerformClick();
         }
-        Assert.Equal(3, CacheFileStore.HitCounts[1]);
-        CacheFileStore.SavedPages.Add("/somewhere");
+        Assert.Equal(3, CacheFileStore.Settings[1]);
+        CacheFileStore.SavedFolders.Add("/somewhere");
         CacheFileStore.Save();
 
-        CacheFileStore.HitCounts[4] = 0;
-        CacheFileStore.SavedPages.Clear();
+        CacheFileStore.Settings[4] = 0;
+        CacheFileStore.SavedFolders.Clear();
         Ui.Restart();
-        Assert.Equal(new[] { "/somewhere" }, CacheFileStore.SavedPages);
-        Assert.Equal(3, CacheFileStore.HitCounts["Theme"]);
+        Assert.Equal(new[] { "/somewhere" }, CacheFileStore.SavedFolders);
+        Assert.Equal(3, CacheFileStore.Settings["Theme"]);
         using (MainForm main = new MainForm())
         {
             Assert.True(main.TopMost);
             Ui.Get<ToolStripMenuItem>(main, "topMostMenuItem").PerformClick();
         }
-        Assert.Equal(0, CacheFileStore.HitCounts["TopMost"]);
+        Assert.Equal(0, CacheFileStore.Settings["TopMost"]);
 
         // A second Load in the same run keeps what the windows changed.
         CacheFileStore.Load();
-        Assert.Equal(0, CacheFileStore.HitCounts[4]);
+        Assert.Equal(0, CacheFileStore.Settings[4]);
     }
 }

@@ -36,7 +36,7 @@ public class GameBoardTests
             Assert.False(Ui.Get<Button>(main, "applyFirstButton").Enabled || Ui.Get<Button>(main, "applySecondButton").Enabled);
 
             // The random button walks down to a leaf; the only other leaf is the good file.
-            File.Delete(Path.Combine(CacheFileStore.SavedPages[0], "bad.4chardp"));
+            File.Delete(Path.Combine(CacheFileStore.SavedFolders[0], "bad.4chardp"));
             Ui.Call(main, "RefreshMenuItem_Click", null, EventArgs.Empty);
             Ui.Call(main, "RandomButton_Click", null, EventArgs.Empty);
             Assert.Equal("good.4chardp", Ui.Get<ToolStripStatusLabel>(main, "statusLabel").Text);
@@ -48,7 +48,7 @@ public class GameBoardTests
     {
         using (MemoryGameForm editor = Ui.Opened<MemoryGameForm>("tvFolder", "a.四", Ui.Layout))
         {
-            CacheFileStore.HitCounts["Sound"] = 1;
+            CacheFileStore.Settings["Sound"] = 1;
             PictureBox[] cells = Ui.Get<PictureBox[]>(editor, "cells");
             Image commander = cells[0].Image;
             Ui.Call(editor, "Cell_Click", cells[0], EventArgs.Empty);
@@ -58,7 +58,7 @@ public class GameBoardTests
             Assert.NotSame(commander, cells[0].Image);
             Assert.NotNull(cells[1].Image);
             Ui.Get<ToolStripMenuItem>(editor, "tsmnSave").PerformClick();
-            Assert.StartsWith("2 1 3 3 4", File.ReadAllText(Path.Combine(CacheFileStore.SavedPages[0], "a.四")));
+            Assert.StartsWith("2 1 3 3 4", File.ReadAllText(Path.Combine(CacheFileStore.SavedFolders[0], "a.四")));
         }
     }
 
@@ -79,7 +79,7 @@ public class GameBoardTests
             Ui.Get<ToolStripMenuItem>(editor, "tsmiFlag").PerformClick();
             Ui.Answer(DialogResult.Yes);
             Ui.Get<ToolStripMenuItem>(editor, "tsmiExchange").PerformClick();
-            Assert.EndsWith("10 11 11 12 10", File.ReadAllText(Path.Combine(CacheFileStore.SavedPages[0], "a.四")).Trim());
+            Assert.EndsWith("10 11 11 12 10", File.ReadAllText(Path.Combine(CacheFileStore.SavedFolders[0], "a.四")).Trim());
             Assert.Equal(Piece.Flag, board.Pieces[26]);
             Assert.StartsWith("交换", Ui.Get<ToolStripStatusLabel>(editor, "tsslText").Text);
 
@@ -95,7 +95,7 @@ public class GameBoardTests
         using (MemoryGameForm editor = Ui.Opened<MemoryGameForm>("tvFolder", "a.四", Ui.Layout))
         {
             PictureBox[] cells = Ui.Get<PictureBox[]>(editor, "cells");
-            string file = Path.Combine(CacheFileStore.SavedPages[0], "cap.png");
+            string file = Path.Combine(CacheFileStore.SavedFolders[0], "cap.png");
             Ui.Get<SaveFileDialog>(editor, "saveFileDialog").FileName = file;
             Ui.Answer(DialogResult.OK);
             Ui.Get<ToolStripMenuItem>(editor, "tsmnCapture").PerformClick();

@@ -64,11 +64,11 @@ public class StartTests
         Assert.Null(Session.MainWindow);
         Assert.True(main.IsDisposed);
 
-        CacheFileStore.HitCounts[2] = 0;
-        CacheFileStore.HitCounts[3] = 0;
+        CacheFileStore.Settings[2] = 0;
+        CacheFileStore.Settings[3] = 0;
         Ui.Restart();
-        Assert.Equal(123, CacheFileStore.HitCounts[3]);
-        Assert.Equal(45, CacheFileStore.HitCounts[2]);
+        Assert.Equal(123, CacheFileStore.Settings[3]);
+        Assert.Equal(45, CacheFileStore.Settings[2]);
 
         // The next start opens the window where it was left.
         Program.ShowMainWindow(null, null);

@@ -48,7 +48,7 @@ static class Ui
     public static T Opened<T>(string treeField, params string[] namesAndTexts) where T : Form, new()
     {
         FirstStart();
-        CacheFileStore.SavedPages.Add(Folder(namesAndTexts));
+        CacheFileStore.SavedFolders.Add(Folder(namesAndTexts));
         T form = new T();
         form.Show();
         TreeView tree = Get<TreeView>(form, treeField);
