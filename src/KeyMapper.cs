@@ -36,7 +36,7 @@ public static class KeyMapper
     /// 1 = seated and laying out, 2 = the other end not open, 3 = no side chosen, any other = the
     /// opponent is online.
     /// </summary>
-    public static int GetKeyGroup(int processId)
+    public static int GetState(int processId)
     {
         return BitConverter.ToInt32(Access(processId, StateAddress, new byte[4], false), 0);
     }
@@ -44,14 +44,14 @@ public static class KeyMapper
     /// <summary>
     /// The client's seat, 0 to 3.
     /// </summary>
-    public static int GetKeyCodeSlot(int processId)
+    public static int GetSeat(int processId)
     {
         return BitConverter.ToInt32(Access(processId, SeatAddress, new byte[4], false), 0);
     }
 
-    public static void WriteLayout(int processId, int slot, Piece[] pieces)
+    public static void WriteLayout(int processId, int seat, Piece[] pieces)
     {
-        Access(processId, LayoutAddress + slot * LayoutSize, pieces.Select(piece => (byte)piece).ToArray(), true);
+        Access(processId, LayoutAddress + seat * LayoutSize, pieces.Select(piece => (byte)piece).ToArray(), true);
     }
 
     /// <summary>

@@ -39,7 +39,7 @@ public sealed class MainForm : Form
         }
     }
 
-    void MainForm_Load (Object id,EventArgs e)
+    void MainForm_Load (Object sender,EventArgs e)
     {
         // Only positive saved values are applied. A value of 0 or less keeps the centred start
         // position. Mono centres the window after Load, so an applied value also turns that off.
@@ -56,13 +56,13 @@ public sealed class MainForm : Form
         }
     }
 
-    void ColorMenuItem_Click (Object id,EventArgs e)
+    void ColorMenuItem_Click (Object sender,EventArgs e)
     {
-        ToolStripMenuItem tm = (ToolStripMenuItem) id;
+        ToolStripMenuItem item = (ToolStripMenuItem) sender;
 
         // The colour menu items store their index in Tag as a string, so it is parsed here. The
         // result is the colour argument passed to GetPieceImage.
-        CacheFileStore.Settings [ 1 ] = Convert.ToInt32 (tm.Tag);
+        CacheFileStore.Settings [ 1 ] = Convert.ToInt32 (item.Tag);
 
         // boardPanel is only enabled once a file has loaded, so there is nothing to redraw before
         // that.
@@ -72,7 +72,7 @@ public sealed class MainForm : Form
         }
     }
 
-    void MainForm_FormClosing (object id,FormClosingEventArgs e)
+    void MainForm_FormClosing (object sender,FormClosingEventArgs e)
     {
         // Closing the window only hides it unless the whole program is exiting. The window
         // position is saved only on a real exit.
@@ -124,16 +124,16 @@ public sealed class MainForm : Form
     /// Rebuilds the whole tree from SavedFolders and recounts the layout files into FileCount. The
     /// count is reset first so it is not added to the previous total.
     /// </summary>
-    void RefreshMenuItem_Click (object id,EventArgs e)
+    void RefreshMenuItem_Click (object sender,EventArgs e)
     {
         fileTree.Nodes.Clear ();
         CacheFileStore.FileCount = 0;
 
         if (CacheFileStore.SavedFolders.Count > 0)
         {
-            foreach (string str in CacheFileStore.SavedFolders)
+            foreach (string folder in CacheFileStore.SavedFolders)
             {
-                TreeNode node = BuildDirectoryNode (str);
+                TreeNode node = BuildDirectoryNode (folder);
                 // A saved folder that no longer exists is skipped. It stays in SavedFolders.
                 if (node != null)
                 {
@@ -155,58 +155,58 @@ public sealed class MainForm : Form
     /// Returns null if the folder is missing. Folder nodes hold the folder path in Tag, and file
     /// nodes hold the file path.
     /// </summary>
-    TreeNode BuildDirectoryNode (string str)
+    TreeNode BuildDirectoryNode (string path)
     {
-        if (!Directory.Exists (str))
+        if (!Directory.Exists (path))
         {
             return null;
         }
 
-        DirectoryInfo dic = new DirectoryInfo (str);
+        DirectoryInfo directory = new DirectoryInfo (path);
 
-        TreeNode tdd = new TreeNode
+        TreeNode folderNode = new TreeNode
         {
-            Text = dic.Name,
-            Tag = dic.FullName,
-            ToolTipText = dic.FullName,
+            Text = directory.Name,
+            Tag = directory.FullName,
+            ToolTipText = directory.FullName,
             ImageKey = "transfer300.png",
             SelectedImageKey = "bag300.png"
         };
 
-        FileInfo ext;
+        FileInfo file;
 
-        string [] arr = Directory.GetDirectories (str);
+        string [] subFolders = Directory.GetDirectories (path);
 
-        if (arr.Length > 0)
+        if (subFolders.Length > 0)
         {
-            foreach ( string str2 in arr )
+            foreach ( string subFolder in subFolders )
             {
-                tdd.Nodes.Add (BuildDirectoryNode (str2));
+                folderNode.Nodes.Add (BuildDirectoryNode (subFolder));
             }
         }
 
         // Only *.4chardp files are listed. Each one adds 1 to FileCount. Folders are not counted.
-        foreach (string str3 in Directory.GetFiles (str , "*.4chardp"))
+        foreach (string filePath in Directory.GetFiles (path , "*.4chardp"))
         {
-            ext   = new FileInfo (str3);
+            file = new FileInfo (filePath);
 
-            TreeNode td = new TreeNode
+            TreeNode fileNode = new TreeNode
             {
-                Text = ext.Name,
-                Tag = ext.FullName,
-                ToolTipText = ext.FullName,
+                Text = file.Name,
+                Tag = file.FullName,
+                ToolTipText = file.FullName,
                 ImageIndex = 4,
                 SelectedImageIndex = 5,
             };
 
-            tdd.Nodes.Add (td);
+            folderNode.Nodes.Add (fileNode);
             CacheFileStore.FileCount += 1;
         }
 
-        return tdd;
+        return folderNode;
     }
     
-    void OptionsMenuItem_Click (object id,EventArgs e)
+    void OptionsMenuItem_Click (object sender,EventArgs e)
     {
         using (OptionsForm form = new OptionsForm ())
         {
@@ -214,37 +214,37 @@ public sealed class MainForm : Form
         }
     }
 
-    void FileTree_AfterSelect (object id,TreeViewEventArgs e)
+    void FileTree_AfterSelect (object sender,TreeViewEventArgs e)
     {
         // Folder nodes also carry a path in Tag. File.Exists is false for a directory, so only
         // file nodes load a layout.
         if (e.Node.Tag != null)
         {
-            string st = e.Node.Tag.ToString ();
-                if (File.Exists (st))
+            string path = e.Node.Tag.ToString ();
+                if (File.Exists (path))
                 {
-                    OpenLayoutFile (st);
+                    OpenLayoutFile (path);
                 }
         }
     }
 
-    private void FileTree_DragDrop (object id,DragEventArgs de)
+    private void FileTree_DragDrop (object sender,DragEventArgs e)
     {
         try
         {
             // For anything other than a file drop, GetData returns null. The Length check then
             // throws and the catch ends the handler quietly.
-            string [] arr = ( string [] ) de.Data.GetData (DataFormats.FileDrop);
+            string [] paths = ( string [] ) e.Data.GetData (DataFormats.FileDrop);
 
-            if (arr.Length > 0)
+            if (paths.Length > 0)
             {
-                foreach (string str in arr)
+                foreach (string path in paths)
                 {
                     // Only folders not already saved are accepted. Dropped files are ignored.
-                    if (Directory.Exists (str) && !CacheFileStore.SavedFolders.Contains (str))
+                    if (Directory.Exists (path) && !CacheFileStore.SavedFolders.Contains (path))
                     {
-                        fileTree.Nodes.Add (BuildDirectoryNode (str));
-                        CacheFileStore.SavedFolders.Add (str);
+                        fileTree.Nodes.Add (BuildDirectoryNode (path));
+                        CacheFileStore.SavedFolders.Add (path);
                     }
                 }
 
@@ -263,21 +263,21 @@ public sealed class MainForm : Form
         }
     }
 
-    void FileTree_DragEnter(object id, DragEventArgs de)
+    void FileTree_DragEnter(object sender, DragEventArgs e)
     {
         // Link is offered for any dragged data. The filtering happens in FileTree_DragDrop.
-        de.Effect = DragDropEffects.Link;
+        e.Effect = DragDropEffects.Link;
     }
 
-    void OpenLayoutFile (string str)
+    void OpenLayoutFile (string path)
     {
         // The apply buttons are enabled only after a successful load. After a failed load the
         // preview keeps whatever it showed before, but both apply buttons are disabled.
-        if (board.LoadFile (str))
+        if (board.LoadFile (path))
         {
             ShowPieces ();
             boardPanel.Enabled = true;
-            statusLabel.Text = Path.GetFileName(str);
+            statusLabel.Text = Path.GetFileName(path);
             applyFirstButton.Enabled = true;
             applySecondButton.Enabled = true;
         }
@@ -303,12 +303,12 @@ public sealed class MainForm : Form
         }
     }
 
-    void RefreshButton_Click (object id,EventArgs e)
+    void RefreshButton_Click (object sender,EventArgs e)
     {
         refreshMenuItem.PerformClick ();
     }
 
-    void TopMostMenuItem_Click (object id,EventArgs e)
+    void TopMostMenuItem_Click (object sender,EventArgs e)
     {
         topMostMenuItem.Checked = !topMostMenuItem.Checked;
         TopMost = topMostMenuItem.Checked;
@@ -323,7 +323,7 @@ public sealed class MainForm : Form
         }
     }
 
-    void AboutMenuItem_Click (object id,EventArgs e)
+    void AboutMenuItem_Click (object sender,EventArgs e)
     {
         using (AboutDialog form = new AboutDialog ())
         {
@@ -341,17 +341,17 @@ public sealed class MainForm : Form
         ApplyLayout (Session.SecondProcessId);
     }
 
-    void ApplyLayout (int n)
+    void ApplyLayout (int processId)
     {
-        // Nothing is sent unless StartCount is exactly 1. The id is checked next.
-        if (SessionConfig.Instance.StartCount != 1)
+        // Nothing is sent unless DualControl is exactly 1. The id is checked next.
+        if (SessionConfig.Instance.DualControl != 1)
         {
             statusLabel.Text = "未开启双控";
             return;
         }
 
         // 0 means no process id has been recorded for this client.
-        if (n == 0)
+        if (processId == 0)
         {
             statusLabel.Text = "未检测到本机进程";
             return;
@@ -361,16 +361,16 @@ public sealed class MainForm : Form
         {
             // GetProcessById throws if no process has this id. The catch reports that on the
             // status bar.
-            Process pc = Process.GetProcessById (n);
-            int cc = KeyMapper.GetKeyGroup (pc.Id);
+            Process process = Process.GetProcessById (processId);
+            int state = KeyMapper.GetState (process.Id);
 
-            // The layout is written only for group 1. Every other result just sets a status
+            // The layout is written only for state 1. Every other result just sets a status
             // message.
-            switch (cc)
+            switch (state)
             {
                 case 1:
-                    int j = KeyMapper.GetKeyCodeSlot (pc.Id);
-                    KeyMapper.WriteLayout (pc.Id , j , board.Pieces);
+                    int seat = KeyMapper.GetSeat (process.Id);
+                    KeyMapper.WriteLayout (process.Id , seat , board.Pieces);
                     statusLabel.Text = "同步成功";
                     break;
                 case 2:
@@ -406,7 +406,7 @@ public sealed class MainForm : Form
     /// FileTree_AfterSelect, so a file leaf loads at once. An empty folder or a placeholder loads
     /// nothing.
     /// </summary>
-    void RandomButton_Click (object id,EventArgs e)
+    void RandomButton_Click (object sender,EventArgs e)
     {
         if (fileTree.Nodes.Count < 1)
         {
@@ -416,7 +416,7 @@ public sealed class MainForm : Form
 
         try
         {
-            fileTree.SelectedNode = PickRandomLeaf (fileTree.Nodes [ rn.Next (0 , fileTree.Nodes.Count) ]);
+            fileTree.SelectedNode = PickRandomLeaf (fileTree.Nodes [ random.Next (0 , fileTree.Nodes.Count) ]);
         }
         catch (Exception)
         {
@@ -425,33 +425,33 @@ public sealed class MainForm : Form
     }
 
     // One generator for the whole walk: generators made in the same moment share a seed.
-    Random rn = new Random ();
+    Random random = new Random ();
 
     /// <summary>
     /// Walks down one random child per level until it reaches a node with no children. The
     /// recursion depth equals the folder depth.
     /// </summary>
-    TreeNode PickRandomLeaf (TreeNode td)
+    TreeNode PickRandomLeaf (TreeNode node)
     {
-        TreeNode td2 = null;
+        TreeNode leaf = null;
 
-        if (td.Nodes.Count > 0)
+        if (node.Nodes.Count > 0)
         {
-            td2 = PickRandomLeaf ( td.Nodes [ rn.Next ( 0 , td.Nodes.Count ) ] );
+            leaf = PickRandomLeaf ( node.Nodes [ random.Next ( 0 , node.Nodes.Count ) ] );
         }
         else
         {
-            td2 = td;
+            leaf = node;
         }
-        return td2;
+        return leaf;
     }
 
-    void ExpandAllMenuItem_Click (object id,EventArgs e)
+    void ExpandAllMenuItem_Click (object sender,EventArgs e)
     {
         fileTree.ExpandAll ();
     }
 
-    void CollapseAllMenuItem_Click (object id,EventArgs e)
+    void CollapseAllMenuItem_Click (object sender,EventArgs e)
     {
         fileTree.CollapseAll ();
     }

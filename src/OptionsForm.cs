@@ -20,7 +20,7 @@ public sealed class OptionsForm : Form
         dualControlBox = new CheckBox
         {
             Text = "开启双控",
-            Checked = SessionConfig.Instance.StartCount == 1,
+            Checked = SessionConfig.Instance.DualControl == 1,
             Location = new Point(20, 16),
             AutoSize = true
         };
@@ -65,7 +65,7 @@ public sealed class OptionsForm : Form
 
     void OkButton_Click(object sender, EventArgs e)
     {
-        SessionConfig.Instance.StartCount = dualControlBox.Checked ? 1 : 0;
+        SessionConfig.Instance.DualControl = dualControlBox.Checked ? 1 : 0;
         CacheFileStore.Settings["Sound"] = soundBox.Checked ? 1 : 0;
         if (dualControlBox.Checked)
         {

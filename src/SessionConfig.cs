@@ -8,5 +8,5 @@ public sealed class SessionConfig
     /// <summary>
     /// 1 when dual control is on. Every start begins with it off.
     /// </summary>
-    public int StartCount;
+    public int DualControl;
 }

@@ -27,7 +27,7 @@ public class ApplyTests : IDisposable
             client.Kill();
             client.WaitForExit();
         }
-        SessionConfig.Instance.StartCount = 0;
+        SessionConfig.Instance.DualControl = 0;
         Session.FirstProcessId = Session.SecondProcessId = 0;
     }
 
@@ -115,7 +115,7 @@ public class ApplyTests : IDisposable
         }
 
         ChooseOptions(false, false);
-        Assert.Equal(0, SessionConfig.Instance.StartCount);
+        Assert.Equal(0, SessionConfig.Instance.DualControl);
         Assert.Equal(0, CacheFileStore.Settings["Sound"]);
     }
 }
