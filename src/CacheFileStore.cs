@@ -46,8 +46,8 @@ public static class CacheFileStore
 }
 
 /// <summary>
-/// The settings, ints where 1 means on for a flag. MainForm reads them by index and the editor by
-/// name; both reach the same values.
+/// The settings, ints where 1 means on for a flag. The named ones can also be reached by index;
+/// MainForm keeps its Top and Left at [2] and [3], which have no name.
 /// </summary>
 public sealed class SettingTable
 {

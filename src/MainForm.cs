@@ -10,7 +10,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Main window: a folder tree of saved layout files, a 30-cell preview board and two buttons that
 /// send the shown layout to the first or second game client. Settings live in
-/// CacheFileStore.Settings: [1] piece colour, [2] Top, [3] Left, [4] always-on-top flag (1 or 0).
+/// CacheFileStore.Settings: "Theme" piece colour, [2] Top, [3] Left, "TopMost" flag (1 or 0).
 /// </summary>
 public sealed class MainForm : Form
 {
@@ -32,7 +32,7 @@ public sealed class MainForm : Form
         refreshMenuItem.PerformClick ();
         
         // Only the exact value 1 turns always-on-top on. Anything else leaves it off.
-        if (CacheFileStore.Settings [ 4 ] == 1)
+        if (CacheFileStore.Settings [ "TopMost" ] == 1)
         {
             topMostMenuItem.Checked = true;
             TopMost = true;
@@ -62,7 +62,7 @@ public sealed class MainForm : Form
 
         // The colour menu items store their index in Tag as a string, so it is parsed here. The
         // result is the colour argument passed to GetPieceImage.
-        CacheFileStore.Settings [ 1 ] = Convert.ToInt32 (item.Tag);
+        CacheFileStore.Settings [ "Theme" ] = Convert.ToInt32 (item.Tag);
 
         // boardPanel is only enabled once a file has loaded, so there is nothing to redraw before
         // that.
@@ -76,7 +76,7 @@ public sealed class MainForm : Form
     {
         // Closing the window only hides it unless the whole program is exiting. The window
         // position is saved only on a real exit.
-        if (Session.IsExiting == true)
+        if (Session.IsExiting)
         {
             CacheFileStore.Settings [ 3 ] = Left;
             CacheFileStore.Settings [ 2 ] = Top;
@@ -298,7 +298,7 @@ public sealed class MainForm : Form
     {
         for (int i = 0; i < pieceBoxes.Length; i++)
         {
-            pieceBoxes [ i ].InitialImage = board.GetPieceImage ( CacheFileStore.Settings [ 1 ] , (int) board.Pieces [ i ] );
+            pieceBoxes [ i ].InitialImage = board.GetPieceImage ( CacheFileStore.Settings [ "Theme" ] , (int) board.Pieces [ i ] );
             pieceBoxes [ i ].Image = pieceBoxes [ i ].InitialImage;    // 需要逐个赋值
         }
     }
@@ -315,11 +315,11 @@ public sealed class MainForm : Form
         if (topMostMenuItem.Checked)
         {
             // Stored as 1 or 0, matching the check in the constructor.
-            CacheFileStore.Settings [ 4 ] = 1;
+            CacheFileStore.Settings [ "TopMost" ] = 1;
         }
         else
         {
-            CacheFileStore.Settings [ 4 ] = 0;
+            CacheFileStore.Settings [ "TopMost" ] = 0;
         }
     }
 

@@ -544,7 +544,7 @@ public sealed partial class MemoryGameForm : System.Windows.Forms.Form
         this.tsmiToTop.Name = "tsmiToTop";
         this.tsmiToTop.Size = new System.Drawing.Size(144, 22);
         this.tsmiToTop.Text = "显示界面在最顶层";
-        this.tsmiToTop.Click += new System.EventHandler(this.Edit_Click);
+        this.tsmiToTop.Click += new System.EventHandler(this.tsmiToTop_Click);
         // 
         // toolStripMenuItem4
         // 

@@ -106,17 +106,18 @@ public sealed partial class MemoryGameForm : Form
             cell.Image = selectedCell.InitialImage;
             return;
         }
-        int[] pair = new int[] { (int)selectedCell.Tag, (int)cell.Tag };
+        int first = (int)selectedCell.Tag;
+        int second = (int)cell.Tag;
         // If the swap is refused, the timer keeps running and the first cell stays selected, so
         // the second click is simply ignored.
-        if (board.TrySwap(pair[0], pair[1]))
+        if (board.TrySwap(first, second))
         {
             tmrChess.Enabled = false;
             // InitialImage always holds the cell's piece image. The blink timer restores Image
             // from it.
-            selectedCell.InitialImage = board.GetPieceImage(CacheFileStore.Settings["Theme"], (int)board.Pieces[pair[0]]);
+            selectedCell.InitialImage = board.GetPieceImage(CacheFileStore.Settings["Theme"], (int)board.Pieces[first]);
             selectedCell.Image = selectedCell.InitialImage;
-            cell.InitialImage = board.GetPieceImage(CacheFileStore.Settings["Theme"], (int)board.Pieces[pair[1]]);
+            cell.InitialImage = board.GetPieceImage(CacheFileStore.Settings["Theme"], (int)board.Pieces[second]);
             cell.Image = cell.InitialImage;
         }
     }
@@ -379,7 +380,7 @@ public sealed partial class MemoryGameForm : Form
         }
     }
 
-    private void Edit_Click(object sender, EventArgs e)
+    private void tsmiToTop_Click(object sender, EventArgs e)
     {
         tsmiToTop.Checked = !tsmiToTop.Checked;
         TopMost = tsmiToTop.Checked;
